@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using ClassifierSystems;
-using ClassifierSystems.ClassifierClasses;
-using ClassifierSystems.ClassifierSystemClasses;
 
 namespace LogicGames
 {

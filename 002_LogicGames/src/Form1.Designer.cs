@@ -1081,6 +1081,7 @@ namespace LogicGames
             this.btnExport.TabIndex = 68;
             this.btnExport.Text = "Export...";
             this.btnExport.UseVisualStyleBackColor = true;
+            this.btnExport.Click += new System.EventHandler(this.btnExport_Click);
             // 
             // btnImport
             // 

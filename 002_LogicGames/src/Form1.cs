@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using System.Threading;
 using ClassifierSystems;
@@ -385,9 +386,51 @@ namespace LogicGames
         {
             MessageBox.Show("Nije bilo vremena :)", ":)");
         }
+        /// <summary>
+        /// Reads name=value lines back into the parameter controls; a name that is no control on
+        /// the panel is passed over.
+        /// </summary>
         private void btnImport_Click(object sender, EventArgs e)
         {
-            openFileDialog1.ShowDialog();
+            if (openFileDialog1.ShowDialog() != DialogResult.OK)
+                return;
+            foreach (string line in File.ReadAllLines(openFileDialog1.FileName))
+            {
+                string[] pair = line.Split('=');
+                Control[] found = splitContainer1.Panel1.Controls.Find(pair[0], true);
+                if (found.Length == 0)
+                    continue;
+                if (found[0] is TrackBar)
+                    ((TrackBar)found[0]).Value = int.Parse(pair[1]);
+                else if (found[0] is CheckBox)
+                    ((CheckBox)found[0]).Checked = bool.Parse(pair[1]);
+                else if (found[0] is ComboBox)
+                    found[0].Text = pair[1];
+            }
+        }
+        /// <summary>
+        /// Writes each TrackBar, CheckBox and ComboBox of the parameters panel as name=value.
+        /// </summary>
+        private void btnExport_Click(object sender, EventArgs e)
+        {
+            if (saveFileDialog1.ShowDialog() != DialogResult.OK)
+                return;
+            List<string> lines = new List<string>();
+            ExportParameters(splitContainer1.Panel1, lines);
+            File.WriteAllLines(saveFileDialog1.FileName, lines);
+        }
+        private void ExportParameters(Control parent, List<string> lines)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is TrackBar)
+                    lines.Add(c.Name + "=" + ((TrackBar)c).Value);
+                else if (c is CheckBox)
+                    lines.Add(c.Name + "=" + ((CheckBox)c).Checked);
+                else if (c is ComboBox)
+                    lines.Add(c.Name + "=" + c.Text);
+                ExportParameters(c, lines);
+            }
         }
         private void toolStripMenuItem3_Click(object sender, EventArgs e) // Nim 2 - 7
         {
@@ -694,8 +737,6 @@ namespace LogicGames
             btnStopTraining.Enabled = false;
             btnExportGraph.Enabled = true;
             stopable = false;
-
-            Thread.CurrentThread.Join();
         }
         /// <summary>
         /// During training only every eleventh paint redraws the graph: the counter runs 0..10 and

@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ClassifierSystems;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace LogicGames.Tests
+{
+    /// <summary>
+    /// Drives Form1 as a user does: its handlers, its controls, and the dialogs they open.
+    /// </summary>
+    static class FormDriver
+    {
+        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        public static T Get<T>(object owner, string field)
+        {
+            return (T)owner.GetType().GetField(field, Private).GetValue(owner);
+        }
+
+        public static void Click(Form1 form, string handler)
+        {
+            typeof(Form1).GetMethod(handler, Private).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        public static ClassifierSystem Train(Form1 form, string iterations)
+        {
+            Get<ComboBox>(form, "cbTrainingIterations").SelectedItem = iterations;
+            Click(form, "btnStartTraining_Click");
+            Assert.True(Get<Thread>(form, "trainingThread").Join(60000), "the training thread outlives its run");
+            return Get<ClassifierSystem>(form, "cfs");
+        }
+
+        /// <summary>
+        /// Runs a handler while a timer answers its modal dialogs: a file dialog gets fileName and
+        /// its Open/Save button, a message box is closed. Returns the message boxes' captions.
+        /// </summary>
+        public static List<string> AnswerDialogs(Form1 form, string fileName, System.Action handler)
+        {
+            List<string> captions = new List<string>();
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
+            {
+                timer.Interval = 100;
+                timer.Tick += delegate
+                {
+                    foreach (Form dialog in Application.OpenForms.OfType<Form>().ToList())
+                    {
+                        if (dialog == form)
+                            continue;
+                        Button ok = null;
+                        bool fileDialog = false;
+                        foreach (Control c in dialog.Controls)
+                        {
+                            if (c is ComboBox)
+                            {
+                                c.Text = fileName;
+                                fileDialog = true;
+                            }
+                            if (c is Button && (ok == null || c.Text == "Open" || c.Text == "Save"))
+                                ok = (Button)c;
+                        }
+                        if (!fileDialog)
+                            captions.Add(dialog.Text);
+                        dialog.BeginInvoke(new MethodInvoker(ok.PerformClick));
+                    }
+                };
+                timer.Start();
+                handler();
+            }
+            return captions;
+        }
+    }
+}

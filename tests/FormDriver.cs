@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -32,8 +33,24 @@ namespace LogicGames.Tests
         {
             Get<ComboBox>(form, "cbTrainingIterations").SelectedItem = iterations;
             Click(form, "btnStartTraining_Click");
-            Assert.True(Get<Thread>(form, "trainingThread").Join(60000), "the training thread outlives its run");
+            Assert.True(WhilePumping(Get<Thread>(form, "trainingThread").Join), "the training thread outlives its run");
             return Get<ClassifierSystem>(form, "cfs");
+        }
+
+        /// <summary>
+        /// Processes the window's messages, as its message loop does, until done returns true or
+        /// a minute has passed.
+        /// </summary>
+        public static bool WhilePumping(Func<int, bool> done)
+        {
+            Stopwatch clock = Stopwatch.StartNew();
+            while (!done(0))
+            {
+                if (clock.ElapsedMilliseconds > 60000)
+                    return false;
+                Application.DoEvents();
+            }
+            return true;
         }
 
         /// <summary>

@@ -62,8 +62,7 @@ namespace LogicGames.Tests
                 Click(form, "btnStartTraining_Click");
                 training = Get<Thread>(form, "trainingThread");
                 Button start = Get<Button>(form, "btnStartTraining");
-                for (int i = 0; i < 600 && !start.Enabled; i++)
-                    Thread.Sleep(100);
+                WhilePumping(wait => start.Enabled);
                 Click(form, "exitToolStripMenuItem_Click");
             });
             Assert.Empty(Application.OpenForms.OfType<Form1>());

@@ -162,8 +162,8 @@ namespace LogicGames
 
             ChosenGame = GameType.Boxes;
             ChosenSystem = SystemType.ZCS;
-            // Lets the training thread set buttons, the progress bar and the graph panel without
-            // marshalling back to the UI thread.
+            // Lets the training thread read the parameter controls; it changes controls only
+            // through Invoke, since under Mono they are not thread-safe.
             Control.CheckForIllegalCrossThreadCalls = false;
 
             toolStripStatusLabel1.Text = "System: ZCS";
@@ -670,9 +670,9 @@ namespace LogicGames
         }
         /// <summary>
         /// Runs on the worker thread started by btnStartTraining_Click. It builds the game and a
-        /// fresh classifier from the current settings, and trains them. It also touches form
-        /// controls directly, which only works because cross-thread checks are turned off in
-        /// Form1_Load.
+        /// fresh classifier from the current settings, and trains them. It reads form controls
+        /// directly, which only works because cross-thread checks are turned off in Form1_Load,
+        /// and changes them through Invoke.
         /// </summary>
         private void TrainingSession()
         {
@@ -722,7 +722,7 @@ namespace LogicGames
             // If the user picked no iteration count, index 10 is selected, which is "20000" in the
             // designer's list.
             if (cbTrainingIterations.SelectedItem == null)
-                cbTrainingIterations.SelectedIndex = 10;
+                Invoke(new MethodInvoker(delegate { cbTrainingIterations.SelectedIndex = 10; }));
             // int.Parse works here because the list holds only digit strings. The typed text
             // "Training Iterations" is never parsed, since SelectedItem is set first.
             int trNums = int.Parse(cbTrainingIterations.SelectedItem.ToString());
@@ -730,12 +730,15 @@ namespace LogicGames
             // Marks training as running so that panelGraph_Paint thins out its redraws while the
             // worker updates the graph.
             stopable = true;
-            InitializeDetailsList();
+            Invoke(new MethodInvoker(InitializeDetailsList));
             (T).StartTraining(cfs, game, trNums, pbTraining, panelGraph);
 
-            btnStartTraining.Enabled = true;
-            btnStopTraining.Enabled = false;
-            btnExportGraph.Enabled = true;
+            Invoke(new MethodInvoker(delegate
+            {
+                btnStartTraining.Enabled = true;
+                btnStopTraining.Enabled = false;
+                btnExportGraph.Enabled = true;
+            }));
             stopable = false;
         }
         /// <summary>

@@ -25,11 +25,22 @@ namespace LogicGames
             get { return iterations; }
             set { iterations = value; }
         }
+        /// <summary>
+        /// Runs a change of the form's controls on the UI thread: under Mono the controls are not
+        /// thread-safe, so the training thread must not change them itself.
+        /// </summary>
+        static void OnUIThread(Control control, MethodInvoker change)
+        {
+            if (control.InvokeRequired)
+                control.Invoke(change);
+            else
+                change();
+        }
         public void DrawGraph(Panel graphPanel,bool stopable)
         {
             try
             {
-                trainingGraph.DrawGraph(graphPanel, graphPoints, iterations, stopable);
+                OnUIThread(graphPanel, delegate { trainingGraph.DrawGraph(graphPanel, graphPoints, iterations, stopable); });
             }
             catch (Exception ex)
             {
@@ -50,11 +61,14 @@ namespace LogicGames
             bool isXCS = (cfs.GetType() == typeof(XCSClassifierSystem));// true ako god se poziva funkcija za xcs inace false
             graphPoints = new List<Point>();
             Random rand = new Random();
-            GraphPanel.Refresh();
+            OnUIThread(GraphPanel, GraphPanel.Refresh);
             DrawGraph(GraphPanel, false);
-            pbTraining.Value = 0;
-            pbTraining.Maximum = Iterations;
-            pbTraining.ProgressBar.Show();
+            OnUIThread(GraphPanel, delegate
+            {
+                pbTraining.Value = 0;
+                pbTraining.Maximum = Iterations;
+                pbTraining.ProgressBar.Show();
+            });
 			int temporaryCounter = 0;
 			int temporaryCounterOk = 0;
             // A point is taken every 1% of the run, and x is scaled to reach 500 px. For 100000
@@ -62,7 +76,7 @@ namespace LogicGames
             // iterations make tmpIteration or scale zero and throw DivideByZeroException.
             for (int i = 1,
                 tmpIteration = iterations / 100, scale = iterations / 500; i <= Iterations;
-                i++, pbTraining.Increment(1))
+                i++, OnUIThread(GraphPanel, delegate { pbTraining.Increment(1); }))
             {
                 if (i % tmpIteration == 0)
                 {
@@ -110,7 +124,7 @@ namespace LogicGames
             }
             // An unthrottled final draw makes sure the last points appear.
             DrawGraph(GraphPanel, false);
-            pbTraining.ProgressBar.Hide();
+            OnUIThread(GraphPanel, pbTraining.ProgressBar.Hide);
         }
     }
 }

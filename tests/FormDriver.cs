@@ -24,9 +24,9 @@ namespace LogicGames.Tests
             return (T)owner.GetType().GetField(field, Private).GetValue(owner);
         }
 
-        public static void Click(Form1 form, string handler)
+        public static void Click(Form1 form, string handler, object sender = null, EventArgs args = null)
         {
-            typeof(Form1).GetMethod(handler, Private).Invoke(form, new object[] { null, EventArgs.Empty });
+            typeof(Form1).GetMethod(handler, Private).Invoke(form, new object[] { sender, args ?? EventArgs.Empty });
         }
 
         public static ClassifierSystem Train(Form1 form, string iterations)

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using ClassifierSystems;
@@ -112,8 +111,7 @@ namespace LogicGames.Tests
                 Assert.False(Get<SplitContainer>(form, "splitContainer1").Panel1Collapsed);
                 TrackBar learningRate = Get<TrackBar>(form, "tbarLearningRate");
                 learningRate.Value = 30;
-                typeof(Form1).GetMethod("tbar_Scroll", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(form, new object[] { learningRate, EventArgs.Empty });
+                Click(form, "tbar_Scroll", learningRate);
                 Assert.Equal("LearningRate", Get<ToolTip>(form, "toolTip1").ToolTipTitle);
                 Get<TrackBar>(form, "tbarPopulationLimit").Value = 800;
                 Get<TrackBar>(form, "tbarCoveringFactor").Value = 3;
@@ -261,13 +259,12 @@ namespace LogicGames.Tests
                 Assert.Equal(cfs.PopulationSize, list.Items.Count);
                 Assert.All(list.Items.Cast<ListViewItem>(), it => Assert.Equal(columns, it.SubItems.Count));
 
-                MethodInfo columnClick = typeof(Form1).GetMethod("listView1_ColumnClick", BindingFlags.NonPublic | BindingFlags.Instance);
                 foreach (int column in new[] { 1, columns - 1 })
                 {
                     Func<double[]> cells = () => list.Items.Cast<ListViewItem>().Select(it => double.Parse(it.SubItems[column].Text)).ToArray();
-                    columnClick.Invoke(form, new object[] { list, new ColumnClickEventArgs(column) });
+                    Click(form, "listView1_ColumnClick", list, new ColumnClickEventArgs(column));
                     Assert.Equal(cells().OrderBy(v => v), cells());
-                    columnClick.Invoke(form, new object[] { list, new ColumnClickEventArgs(column) });
+                    Click(form, "listView1_ColumnClick", list, new ColumnClickEventArgs(column));
                     Assert.Equal(cells().OrderByDescending(v => v), cells());
                 }
             }

@@ -189,7 +189,7 @@ namespace ClassifierSystems
 		/// <summary>
 		/// Draws an index in proportion to its weight; all weights zero draw at random.
 		/// </summary>
-		private int Roulette(double[] weights)
+		internal static int Roulette(double[] weights)
 		{
 			double total = 0;
 			foreach (double w in weights)

@@ -71,20 +71,10 @@ namespace ClassifierSystems
 		// Roulette in proportion to the predictions, at random when all are zero.
 		public Action Select()
 		{
-			double total = 0;
+			double[] predictions = new double[actions.Count];
 			for (int i = 0; i < actions.Count; i++)
-				total += Prediction(i);
-			if (total <= 0)
-				return SelectRandom();
-			
-			double point = rand.NextDouble() * total;
-			for (int i = 0; i < actions.Count; i++)
-			{
-				point -= Prediction(i);
-				if (point < 0)
-					return (Action) actions[i];
-			}
-			return (Action) actions[actions.Count - 1];
+				predictions[i] = Prediction(i);
+			return (Action) actions[ClassifierSet.Roulette(predictions)];
 		}
 		
 		public Action SelectRandom()

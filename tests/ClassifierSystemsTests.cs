@@ -67,6 +67,24 @@ namespace LogicGames.Tests
         }
 
         [Fact]
+        public void ZcsDeleteGivesEachCopyItsOwnChance()
+        {
+            int fromBigRule = 0;
+            for (int draw = 0; draw < 200; draw++)
+            {
+                ZCSClassifierSet population = new ZCSClassifierSet(20);
+                ZCSClassifier big = Rule("10", "1");
+                big.Numerosity = 19;
+                population.Include(big);
+                population.Include(Rule("01", "1"));
+                if (population.Delete() == big)
+                    fromBigRule++;
+            }
+            // 19 of the 20 copies are the big rule's; an even chance per rule gives about 100.
+            Assert.InRange(fromBigRule, 170, 200);
+        }
+
+        [Fact]
         public void PredictionArrayWeighsPayoffByFitness()
         {
             PredictionArray predictions = new PredictionArray();

@@ -249,12 +249,13 @@ namespace ClassifierSystems
 			return ((ZCSClassifier) cl).Strength;
 		}
 		
-		// The weaker a rule, the likelier it goes.
+		// Each copy has its own chance: the weaker a rule and the more copies it has, the likelier
+		// it loses one.
 		protected override double[] DeletionWeights()
 		{
 			double[] weights = new double[Count];
 			for (int i = 0; i < Count; i++)
-				weights[i] = 1 / ((ZCSClassifier) set[i]).Strength;
+				weights[i] = ((ZCSClassifier) set[i]).Numerosity / ((ZCSClassifier) set[i]).Strength;
 			return weights;
 		}
 	}

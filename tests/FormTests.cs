@@ -52,20 +52,21 @@ namespace LogicGames.Tests
         }
 
         [Fact]
-        public void ExitAfterTrainingEndsTheTrainingThread()
+        public void ExitAfterOrDuringTrainingEndsTheTrainingThread()
         {
-            Thread training = null;
+            bool runningAtClose = true;
             RunProgram(form =>
             {
-                Get<ComboBox>(form, "cbTrainingIterations").SelectedItem = "1000";
+                Train(form, "1000");
+                Get<ComboBox>(form, "cbTrainingIterations").SelectedItem = "2000000";
                 Click(form, "btnStartTraining_Click");
-                training = Get<Thread>(form, "trainingThread");
-                Button start = Get<Button>(form, "btnStartTraining");
-                WhilePumping(wait => start.Enabled);
+                Thread training = Get<Thread>(form, "trainingThread");
+                WhilePumping(wait => Get<ToolStripProgressBar>(form, "pbTraining").Maximum == 2000000);
+                form.FormClosing += delegate { runningAtClose = training.IsAlive; };
                 Click(form, "exitToolStripMenuItem_Click");
             });
             Assert.Empty(Application.OpenForms.OfType<Form1>());
-            Assert.True(training.Join(5000), "the training thread outlives its run");
+            Assert.False(runningAtClose, "the training thread outlives the window");
         }
 
         [Fact]

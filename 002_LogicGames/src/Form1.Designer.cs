@@ -1504,6 +1504,7 @@ namespace LogicGames
             this.Name = "Form1";
             this.Text = "Logic Game Classifier";
             this.Load += new System.EventHandler(this.Form1_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
             this.groupBox6.ResumeLayout(false);
             this.groupBox6.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.tbarCoveringFactor)).EndInit();

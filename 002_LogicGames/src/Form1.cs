@@ -513,6 +513,16 @@ namespace LogicGames
             trainingThread.Abort();
             trainingThread.Join();
         }
+        /// <summary>
+        /// A run still going is ended as Stop Training ends it, before the controls it changes go.
+        /// </summary>
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (trainingThread == null)
+                return;
+            trainingThread.Abort();
+            trainingThread.Join();
+        }
         private void btnExportGraph_Click(object sender, EventArgs e)
         {
             try

@@ -362,6 +362,7 @@ namespace LogicGames
             listView1.Items.Clear();
             string valueToParse = cfs.ToString();
             string[] records = valueToParse.Split("+".ToCharArray());
+            listView1.BeginUpdate();
             foreach (string recordPart in records)
             {
                 string[] recordFields = recordPart.Split(";".ToCharArray());
@@ -369,6 +370,7 @@ namespace LogicGames
                 ListViewItem newItem = new ListViewItem(recordFields);
                 listView1.Items.Add(newItem);
             }
+            listView1.EndUpdate();
         }
 
         #region Tab Selection Changed
@@ -552,6 +554,7 @@ namespace LogicGames
             int env, val, val2, i, j; string[] items;
             ListViewItem it;
 
+            listView2.BeginUpdate();
             if(ChosenGame == GameType.TheGameOfNim)
             {
                 int first;
@@ -667,6 +670,7 @@ namespace LogicGames
                     listView2.Items.Add(it);
                 }
             }
+            listView2.EndUpdate();
             cfs = null;
         }
         private void btnStartTraining_Click(object sender, EventArgs e)

@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Collections.Generic;
 using ClassifierSystems;
 using Xunit;
 using Action = ClassifierSystems.Action;
@@ -21,7 +22,7 @@ namespace LogicGames.Tests
         }
 
         [Fact]
-        public void ActionsAreEqualByValue()
+        public void ActionsConditionsAndRulesAreEqualByValue()
         {
             Action action = new Action(Bits("101"));
             Assert.Equal(new Action(Bits("101")), action);
@@ -30,6 +31,13 @@ namespace LogicGames.Tests
             Assert.True(new ArrayList { action }.Contains(new Action(Bits("101"))));
             Assert.Equal("101", action.ToString());
             Assert.Equal(Rule("01", "1"), Rule("01", "1"));
+
+            // A bit under a wildcard is ignored by Equals, and so by the hash.
+            Condition condition = new Condition(Bits("10"), Bits("01"));
+            Assert.Equal(new Condition(Bits("11"), Bits("01")), condition);
+            Assert.Equal(new Condition(Bits("11"), Bits("01")).GetHashCode(), condition.GetHashCode());
+            Assert.Single(new HashSet<Classifier> { Rule("01", "1"), Rule("01", "1") });
+            Assert.Equal(2, new HashSet<Classifier> { Rule("01", "1"), Rule("01", "0") }.Count);
         }
 
         [Fact]

@@ -214,9 +214,14 @@ namespace ClassifierSystems
 		
 		
 		#region Overriden methods
+		// Hashes the bits as Equals compares them, so equal conditions hash alike: a wildcard
+		// counts as one value whatever bit lies under it.
 		public override int GetHashCode()
 		{
-			return condition.GetHashCode() ^ wildcardMask.GetHashCode();
+			int hash = Size;
+			for (int i = 0; i < Size; i++)
+				hash = hash * 3 + (wildcardMask[i] ? 2 : (condition[i] ? 1 : 0));
+			return hash;
 		}
 		
 		public override bool Equals(object obj)

@@ -320,21 +320,27 @@ namespace ClassifierSystems
             XCSClassifier cl = new XCSClassifier(new Condition(state, wildcard), action, initialPayoff, initialError, initialFitness);
             cl.TimeStamp = systemTime;
 
-            // A classifier is deleted before the new one is inserted. It leaves the match set only
-            // when it is gone from the population and its numerosity is one; one that merely lost
-            // a copy stays.
+            // A classifier is deleted before the new one is inserted. It leaves the match set and
+            // the previous action set only when it is gone from the population and its numerosity
+            // is one; one that merely lost a copy stays.
             Classifier c;
             if (elimination == Elimination.Tournament)
             {
                 if ((c = population.Delete(tourProportion)) != null)
                     if (!population.Contains(c) && c.Numerosity == 1)
+                    {
                         matchSet.Remove(c);
+                        prevActSet.Remove(c);
+                    }
             }
             else
             {
                 if ((c = population.Delete()) != null)
                     if (!population.Contains(c) && c.Numerosity == 1)
+                    {
                         matchSet.Remove(c);
+                        prevActSet.Remove(c);
+                    }
             }
 
             population.Insert(cl);
@@ -536,10 +542,10 @@ namespace ClassifierSystems
             }
 
             // Clone copies numerosity, experience and time stamp, so they are reset to make each
-            // child a fresh single copy.
+            // child a fresh single copy; both start with the mean error of the set.
             XCSClassifier child1 = (XCSClassifier)parent1.Clone();
             XCSClassifier child2 = (XCSClassifier)parent2.Clone();
-            child1.Error = child2.Error = sum_e;
+            child1.Error = child2.Error = sum_e / prevActSet.Count;
             child1.Numerosity = child2.Numerosity = 1;
             child1.Experience = child2.Experience = 0;
             child1.ActSetSize = child2.ActSetSize = 0;

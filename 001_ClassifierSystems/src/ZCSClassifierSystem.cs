@@ -213,18 +213,24 @@ namespace ClassifierSystems
 			// Deleting a classifier
 			Classifier del;
 			// Space is made before inserting; a victim that has lost its last copy must also leave
-			// the match set, or a dead rule could be chosen later.
+			// the match set and the previous action set, or a dead rule could be chosen or paid later.
 			switch (elimination) 
 			{
 			    case Elimination.Tournament:
 			    	del = population.Delete(tourProportion);
 			    	if (del != null && del.Numerosity == 1 && !population.Contains(del))
+			    	{
 			    		matchSet.Remove(del);
+			    		prevActSet.Remove(del);
+			    	}
 			    	break;
 			    default:
 			    	del = population.Delete();
 			    	if (del != null && del.Numerosity == 1 && !population.Contains(del))
+			    	{
 			    		matchSet.Remove(del);
+			    		prevActSet.Remove(del);
+			    	}
 			    	break;
 			}
 			

@@ -16,5 +16,16 @@ namespace LogicGames.Tests
             game.SetEnvironmentState(Helpers.ToBitArray(4, 10));
             Assert.False(game.IsGood(Helpers.ToBitArray(1, 1)));
         }
+
+        [Fact]
+        public void StepIntoRemovesTheBoxesTheActionStandsFor()
+        {
+            Boxes game = new Boxes((1 << 10) - 1, 2);
+            game.SetEnvironmentState(Helpers.ToBitArray(12, 10));
+            Assert.False(game.StepInto(Helpers.ToBitArray(1, 1)));
+            Assert.Equal(7, game.EnvironmentState);
+            Assert.True(game.StepInto(Helpers.ToBitArray(1, 1)));
+            Assert.Equal(2, game.EnvironmentState);
+        }
     }
 }

@@ -24,6 +24,11 @@ namespace LogicGames.Tests
             return (T)owner.GetType().GetField(field, Private).GetValue(owner);
         }
 
+        public static void Set(object owner, string field, object value)
+        {
+            owner.GetType().GetField(field, Private).SetValue(owner, value);
+        }
+
         public static void Click(Form1 form, string handler, object sender = null, EventArgs args = null)
         {
             typeof(Form1).GetMethod(handler, Private).Invoke(form, new object[] { sender, args ?? EventArgs.Empty });

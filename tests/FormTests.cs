@@ -312,6 +312,12 @@ namespace LogicGames.Tests
                 });
                 Assert.Contains(captions.Last(), new[] { "Congratulations!", "Move...", "Try again..." });
                 Assert.All(captions.Take(captions.Count - 1), c => Assert.Equal("Move...", c));
+
+                // Five from four boxes is no move.
+                Click(form, "rbBoxes_CheckedChanged");
+                Set(form, "left", 4);
+                Assert.Empty(AnswerDialogs(form, null, () => Click(form, "btnRmv5_Click")));
+                Assert.Equal(4, Get<int>(form, "left"));
             }
         }
 
@@ -328,7 +334,18 @@ namespace LogicGames.Tests
                 Click(form, "rbNimGame_CheckedChanged");
                 int[] heaps = Get<int[]>(form, "leftAtHeap");
                 Assert.All(heaps, h => Assert.InRange(h, 1, 7));
-                Get<ComboBox>(form, "cbHowManyNim").SelectedItem = "1";
+                // More than the heap holds, or no amount chosen, is no move.
+                ComboBox howMany = Get<ComboBox>(form, "cbHowManyNim");
+                heaps[0] = 2;
+                Assert.Empty(AnswerDialogs(form, null, () =>
+                {
+                    howMany.SelectedItem = "3";
+                    Click(form, "btnFromHeap1_Click");
+                    howMany.SelectedItem = null;
+                    Click(form, "btnFromHeap2_Click");
+                }));
+                Assert.Equal(2, heaps[0]);
+                howMany.SelectedItem = "1";
                 Button fromHeap1 = Get<Button>(form, "btnFromHeap1");
                 List<string> captions = AnswerDialogs(form, null, () =>
                 {

@@ -191,9 +191,8 @@ namespace LogicGames
         public override bool StepInto(BitArray Action)
         {
             bool won = false;
-            // Here the raw action index is subtracted, not the value looked up in actions, unlike
-            // IsGood and DecodeAction.
-            int num = Helpers.ToInt(Action);
+            // As in IsGood and DecodeAction, the action bits select an index into actions.
+            int num = actions[Helpers.ToInt(Action)];
 
             // A move larger than the pile leaves the state unchanged and reports no win.
             if (environmentState < num)

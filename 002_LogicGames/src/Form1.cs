@@ -162,9 +162,6 @@ namespace LogicGames
 
             ChosenGame = GameType.Boxes;
             ChosenSystem = SystemType.ZCS;
-            // Lets the training thread read the parameter controls; it changes controls only
-            // through Invoke, since under Mono they are not thread-safe.
-            Control.CheckForIllegalCrossThreadCalls = false;
 
             toolStripStatusLabel1.Text = "System: ZCS";
             toolStripStatusLabel3.Text = "Problem: Boxes - 1024";
@@ -501,8 +498,8 @@ namespace LogicGames
         #region Training Session Handlers
 
         /// <summary>
-        /// The buttons are reset before the worker is aborted and joined, which blocks the UI
-        /// thread until the training thread ends.
+        /// The buttons and the graph's paint throttle are reset before the worker is aborted and
+        /// joined, which blocks the UI thread until the training thread ends.
         /// </summary>
         private void btnStopTraining_Click(object sender, EventArgs e)
         {
@@ -510,6 +507,7 @@ namespace LogicGames
             btnStartTraining.Enabled = true;
             btnStopTraining.Enabled = false;
             btnExportGraph.Enabled = false;
+            stopable = false;
 
             panelGraph.Refresh();
             trainingThread.Abort();
@@ -671,7 +669,6 @@ namespace LogicGames
                 }
             }
             listView2.EndUpdate();
-            cfs = null;
         }
         private void btnStartTraining_Click(object sender, EventArgs e)
         {
@@ -684,9 +681,8 @@ namespace LogicGames
         }
         /// <summary>
         /// Runs on the worker thread started by btnStartTraining_Click. It builds the game and a
-        /// fresh classifier from the current settings, and trains them. It reads form controls
-        /// directly, which only works because cross-thread checks are turned off in Form1_Load,
-        /// and changes them through Invoke.
+        /// fresh classifier from the current settings, and trains them. It reads and changes the
+        /// form's controls only through Invoke, since they belong to the UI thread.
         /// </summary>
         private void TrainingSession()
         {
@@ -726,20 +722,24 @@ namespace LogicGames
             switch (ChosenSystem) 
             {
                 case SystemType.XCS:
-                    InitializeXCS(length, actionSize);
+                    Invoke(new MethodInvoker(delegate { InitializeXCS(length, actionSize); }));
                     break;
                 case SystemType.ZCS:
-                    InitializeZCS(length, actionSize);
+                    Invoke(new MethodInvoker(delegate { InitializeZCS(length, actionSize); }));
                     break;
             }
 
             // If the user picked no iteration count, index 10 is selected, which is "20000" in the
             // designer's list.
-            if (cbTrainingIterations.SelectedItem == null)
-                Invoke(new MethodInvoker(delegate { cbTrainingIterations.SelectedIndex = 10; }));
-            // int.Parse works here because the list holds only digit strings. The typed text
-            // "Training Iterations" is never parsed, since SelectedItem is set first.
-            int trNums = int.Parse(cbTrainingIterations.SelectedItem.ToString());
+            int trNums = 0;
+            Invoke(new MethodInvoker(delegate
+            {
+                if (cbTrainingIterations.SelectedItem == null)
+                    cbTrainingIterations.SelectedIndex = 10;
+                // int.Parse works here because the list holds only digit strings. The typed text
+                // "Training Iterations" is never parsed, since SelectedItem is set first.
+                trNums = int.Parse(cbTrainingIterations.SelectedItem.ToString());
+            }));
 
             // Marks training as running so that panelGraph_Paint thins out its redraws while the
             // worker updates the graph.
@@ -794,11 +794,13 @@ namespace LogicGames
             }
         }
         /// <summary>
-        /// The human's move on heap 1. The taken amount comes from cbHowManyNim, which must have a
-        /// selection for the parse to succeed.
+        /// The human's move on heap 1. The taken amount comes from cbHowManyNim; with no amount
+        /// chosen, or more than the heap holds, the click is no move.
         /// </summary>
         private void btnFromHeap1_Click(object sender, EventArgs e)
         {
+            if (cbHowManyNim.SelectedItem == null || int.Parse(cbHowManyNim.SelectedItem.ToString()) > leftAtHeap[0])
+                return;
             leftAtHeap[0] -= int.Parse(cbHowManyNim.SelectedItem.ToString());
             Graph.DrawHeapNim(leftAtHeap, panelSimulation);
             // Emptying both heaps on your own move wins. After that, both heap buttons are
@@ -813,6 +815,8 @@ namespace LogicGames
         }
         private void btnFromHeap2_Click(object sender, EventArgs e)
         {
+            if (cbHowManyNim.SelectedItem == null || int.Parse(cbHowManyNim.SelectedItem.ToString()) > leftAtHeap[1])
+                return;
             leftAtHeap[1] -= int.Parse(cbHowManyNim.SelectedItem.ToString());
             Graph.DrawHeapNim(leftAtHeap, panelSimulation);
             if (leftAtHeap[0] + leftAtHeap[1] == 0)
@@ -910,6 +914,8 @@ namespace LogicGames
         }
         private void btnRmv5_Click(object sender, EventArgs e)
         {
+            if (left < 5)
+                return;
             left -= 5;
             Graph.DrawHeap(left, 1, panelSimulation);
             lblBoxesLeft.Text = "Boxes Left: " + left;
@@ -954,8 +960,8 @@ namespace LogicGames
             splitContainer2.Panel2Collapsed = false;
         }
         /// <summary>
-        /// Fills the move tables and then enables the game choice. If generation throws, the radio
-        /// buttons stay disabled and no play is possible.
+        /// Fills the move tables and then enables the game choice. If generation throws, the error
+        /// is shown and the radio buttons stay as they were.
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
@@ -964,9 +970,9 @@ namespace LogicGames
                 GenerateMoves();
                 rbNimGame.Enabled = rbBoxes.Enabled = true;
             }
-            catch(Exception)
+            catch(Exception ex)
             {
-                ;
+                MessageBox.Show(ex.Message);
             }
         }
         #endregion

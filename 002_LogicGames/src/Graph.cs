@@ -84,13 +84,13 @@ namespace LogicGames
                 g.CompositingMode = CompositingMode.SourceOver;
                 g.CompositingQuality = CompositingQuality.HighQuality;
                 // The ten labels are 50 px apart and read i * Iterations / 2000. With Training's x
-                // scale this is the iteration count divided by 100. Below 2000 iterations every
-                // label reads 0.
-                int tIterations = Iterations / 2000;
+                // scale this is the iteration count divided by 100.
+                double tIterations = Iterations / 2000.0;
                 Font font = new Font("Trebuchet MS", 9, FontStyle.Regular);
                 Brush brush = Brushes.White;
                 for (int i = 2, j = OX - 5 + 50; i <= 20; i += 2, j += 50)
                     g.DrawString((i * tIterations).ToString(), font, brush, new PointF(j - 8, OY + 5));
+                font.Dispose();
                 // The curve always starts at the origin (0%). With an empty point list this index
                 // throws, the catch swallows it, and only the labels appear.
                 g.DrawLine(p, new Point(OX, OY), temporaryGraphPoints[0]);
@@ -104,7 +104,7 @@ namespace LogicGames
             {
                 g.Dispose();
                 p.Dispose();
-                g.Dispose();
+                b.Dispose();
             }
         }
 		
@@ -120,8 +120,8 @@ namespace LogicGames
             Pen p = new Pen(Color.Yellow, 2.5f);
 			try
             {
-				// With no background image, DrawImage throws and the catch swallows it. The
-				// finally block still saves the bitmap.
+				// With no background image, DrawImage throws; the error goes on to the caller and
+				// no file is written.
 				g.DrawImage(GraphPanel.BackgroundImage, new Point(0,0));
                 OX = 40;
                 OY = GraphPanel.Height - 30;
@@ -135,23 +135,25 @@ namespace LogicGames
                 g.SmoothingMode = SmoothingMode.HighQuality;
                 g.CompositingMode = CompositingMode.SourceOver;
                 g.CompositingQuality = CompositingQuality.HighQuality;
-                int tIterations = Iterations / 2000;
+                double tIterations = Iterations / 2000.0;
                 Font font = new Font("Trebuchet MS", 9, FontStyle.Regular);
                 Brush brush = Brushes.White;
                 for (int i = 2, j = OX - 5 + 50; i <= 20; i += 2, j += 50)
                     g.DrawString((i * tIterations).ToString(), font, brush, new PointF(j - 8, OY + 5));
+                font.Dispose();
                 g.DrawLine(p, new Point(OX, OY), temporaryGraphPoints[0]);
                 for (int i = 0; i < temporaryGraphPoints.Count - 1; i++)
                     g.DrawLine(p, temporaryGraphPoints[i], temporaryGraphPoints[i + 1]);
+				// Saved only once the whole graph is drawn, so a failed drawing leaves any earlier
+				// file in place.
+				bmp.Save("TrainingGraph.png", ImageFormat.Png);
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
-				// Saving happens in finally, so the file is written, replacing any earlier one,
-				// even when drawing stops partway.
-				bmp.Save("TrainingGraph.png", ImageFormat.Png);
                 bmp.Dispose();
                 p.Dispose();
                 g.Dispose();
@@ -237,8 +239,9 @@ namespace LogicGames
                 }   
             }
             Font sumas = new Font("Verdana", 22, FontStyle.Bold);
-            g.DrawString("1", sumas, Brushes.Black, new Point(1*recBetweenDistanceWidth + 30, panelSimulation.Top + 20));
-            g.DrawString("2", sumas, Brushes.Black, new Point(2 * recBetweenDistanceWidth + 30, panelSimulation.Top + 20));
+            g.DrawString("1", sumas, Brushes.Black, new Point(1*recBetweenDistanceWidth + 30, 20));
+            g.DrawString("2", sumas, Brushes.Black, new Point(2 * recBetweenDistanceWidth + 30, 20));
+            sumas.Dispose();
             whitePen.Dispose();
             g.Dispose();//obavezno
         }//DrawHeapNim

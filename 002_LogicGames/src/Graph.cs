@@ -148,10 +148,6 @@ namespace LogicGames
 				// file in place.
 				bmp.Save("TrainingGraph.png", ImageFormat.Png);
             }
-            catch (Exception)
-            {
-                throw;
-            }
             finally
             {
                 bmp.Dispose();

@@ -150,8 +150,7 @@ namespace ClassifierSystems
 
 		public object Clone()
 		{
-			ZCSClassifier clone = new ZCSClassifier(condition, action, strength);
-			return clone;
+			return new ZCSClassifier(condition, action, strength);
 		}
 		
 		public override string ToString()

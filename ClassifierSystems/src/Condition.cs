@@ -68,8 +68,8 @@ namespace ClassifierSystems
 			get
 			{
 				int count = 0;
-				foreach(bool cardCard in wildcardMask)
-					if (cardCard)
+				foreach(bool wildCard in wildcardMask)
+					if (wildCard)
 						count++;
 				return count;
 			}

@@ -118,11 +118,9 @@ namespace ClassifierSystems
         }
 
         /// <summary>
-        /// Declared with new: calls through ICloneable reach it because the class re-lists that
-        /// interface, but calls through a Classifier reference do not. The constructor resets the
-        /// counters, so they are copied afterwards.
+        /// The constructor resets the counters, so they are copied afterwards.
         /// </summary>
-        public new object Clone()
+        public object Clone()
         {
             XCSClassifier classifier = new XCSClassifier(this.condition, this.action, this.payoff, this.error, this.fitness);
             classifier.experience = this.experience;

@@ -68,13 +68,13 @@ namespace ClassifierSystems
             this.crossoverRate = 0.5;
             this.mutationRate = 0.005;
             this.deletionThreshold = 10;
-            this.population.DeletionTreshold = 10;
+            this.population.DeletionTreshold = this.deletionThreshold;
             this.subsumptionThreshold = 10;
             this.gaSubsumption = true;
             this.actSetSubsumption = false;
             this.gradientDescent = true;
             this.deletionVote = true;
-            this.population.DelVote = true;
+            this.population.DelVote = this.deletionVote;
             this.explorProbability = 0.125;
             this.coveringFactor = 1;
             this.work = CFSWork.Normal;
@@ -298,7 +298,7 @@ namespace ClassifierSystems
 
             // Outside pure exploitation the match set must also offer at least coveringFactor
             // distinct actions; each Cover call adds one.
-            if (work != CFSWork.Exploits)
+            if (work != CFSWork.Exploit)
             {
                 while (actions.Count < coveringFactor)
                     Cover(state, actions);
@@ -380,10 +380,8 @@ namespace ClassifierSystems
 
         private Action AvailableAction(ArrayList actions)
         {
-            BitArray act = new BitArray(actionSize, false);
             // Action codes index this 32-entry table, so actionSize must be at most 5.
             bool[] occupied = new bool[32];
-            int sz = actionSize;
 
             foreach (Action action in actions)
                 occupied[ToInt(action.ToBitArray())] = true;
@@ -393,11 +391,11 @@ namespace ClassifierSystems
             // 2^actionSize codes is free.
             do
             {
-                d = rand.Next(1 << sz);
+                d = rand.Next(1 << actionSize);
             }
             while (occupied[d]);
 
-            return new Action(ToBitArray(d, sz));
+            return new Action(ToBitArray(d, actionSize));
         }
 
         private void SetPredictionArray()
@@ -409,7 +407,7 @@ namespace ClassifierSystems
         protected override Action SetActionSet()
         {
             Action selectedAction;
-            // Normal mode mixes exploration and exploitation; Exploits always takes the best
+            // Normal mode mixes exploration and exploitation; Exploit always takes the best
             // action; any other mode picks at random.
             if (work == CFSWork.Normal)
             {
@@ -425,7 +423,7 @@ namespace ClassifierSystems
             }
             else
             {
-                if (work == CFSWork.Exploits)
+                if (work == CFSWork.Exploit)
                     selectedAction = predictionArray.BestAction();
                 else
                     selectedAction = predictionArray.SelectRandom();
@@ -442,8 +440,8 @@ namespace ClassifierSystems
             systemTime++;
             ClassifierEvaluation(reward);
             // The GA runs on the previous action set once its average time stamp is more than
-            // gaThreshold steps behind systemTime, never in Exploits mode or on an empty set.
-            if (prevActSet.Count != 0 && work != CFSWork.Exploits && systemTime - prevActSet.AvgClassifierTime() > gaThreshold)
+            // gaThreshold steps behind systemTime, never in Exploit mode or on an empty set.
+            if (prevActSet.Count != 0 && work != CFSWork.Exploit && systemTime - prevActSet.AvgClassifierTime() > gaThreshold)
                 GeneticAlgorithm();
             logLastMS = matchSet.ToString();
             logLastAS = actionSet.ToString();
@@ -587,14 +585,14 @@ namespace ClassifierSystems
             Classifier c;
             if (elimination == Elimination.Tournament)
             {
-                if ((c = (XCSClassifier)population.Delete(tourProportion)) != null)
+                if ((c = population.Delete(tourProportion)) != null)
                     if (!population.Contains(c) && c.Numerosity == 1)
                     {
                         matchSet.Remove(c);
                         actionSet.Remove(c);
                         prevActSet.Remove(c);
                     }
-                if ((c = (XCSClassifier)population.Delete(tourProportion)) != null)
+                if ((c = population.Delete(tourProportion)) != null)
                     if (!population.Contains(c) && c.Numerosity == 1)
                     {
                         matchSet.Remove(c);
@@ -604,14 +602,14 @@ namespace ClassifierSystems
             }
             else
             {
-                if ((c = (XCSClassifier)population.Delete()) != null)
+                if ((c = population.Delete()) != null)
                     if (!population.Contains(c) && c.Numerosity == 1)
                     {
                         matchSet.Remove(c);
                         actionSet.Remove(c);
                         prevActSet.Remove(c);
                     }
-                if ((c = (XCSClassifier)population.Delete()) != null)
+                if ((c = population.Delete()) != null)
                     if (!population.Contains(c) && c.Numerosity == 1)
                     {
                         matchSet.Remove(c);
@@ -697,7 +695,7 @@ namespace ClassifierSystems
             // run, and prevActSet is cleared so the next episode's first reward updates nothing.
             EmptySets();
             ClassifierEvaluation(0);
-            if (prevActSet.Count != 0 && work != CFSWork.Exploits && systemTime - prevActSet.AvgClassifierTime() > gaThreshold)
+            if (prevActSet.Count != 0 && work != CFSWork.Exploit && systemTime - prevActSet.AvgClassifierTime() > gaThreshold)
                 GeneticAlgorithm();
             prevActSet.Clear();
         }

@@ -182,16 +182,16 @@ namespace ClassifierSystems
 					matchSet.Insert(cl);
 			
 			// Must Cover
-			if (matchSet.Count == 0 || (matchSet.TotalStrength() < initialStrength && work != CFSWork.Exploits))
+			if (matchSet.Count == 0 || (matchSet.TotalStrength() < initialStrength && work != CFSWork.Exploit))
 				Cover(state, initialStrength);
 			// A weak match set is also covered when its total strength is below coverFiringRate
 			// times the population average, for example below 10 when the average is 20 and the
 			// rate is 0.5.
-			if (matchSet.TotalStrength() < coverFiringRate * population.AvgStrength() && work != CFSWork.Exploits)
+			if (matchSet.TotalStrength() < coverFiringRate * population.AvgStrength() && work != CFSWork.Exploit)
 				Cover(state, population.AvgStrength());
 			
 			// Exploration phase, fake covering. Some kind of trick!!
-			if (work == CFSWork.Explores && rand.NextDouble() > 0.1 && rand.NextDouble() > gamma * (1 - beta) * (1 - tau))
+			if (work == CFSWork.Explore && rand.NextDouble() > 0.1 && rand.NextDouble() > gamma * (1 - beta) * (1 - tau))
 			{
 				if (matchSet.AvgStrength() > gamma * population.AvgStrength())
 					Cover(state, rand.NextDouble() * gamma * (1 - beta) * (1 - tau) * population.AvgStrength()); // pomala
@@ -256,7 +256,7 @@ namespace ClassifierSystems
 						break;
 				}
 			}
-			else if (work == CFSWork.Exploits)
+			else if (work == CFSWork.Exploit)
 				target = matchSet.Select();
 			else
 				target = (rand.NextDouble() > tau) ? matchSet.Select() : matchSet.SelectRandom();
@@ -275,7 +275,7 @@ namespace ClassifierSystems
 		{
 			ClassifierEvaluation(reward);
 			// Halving the rate fits two children being bred per firing.
-			if (rand.NextDouble() < gaFiringRate/2 && work != CFSWork.Exploits)
+			if (rand.NextDouble() < gaFiringRate/2 && work != CFSWork.Exploit)
 				GeneticAlgorithm();
 		}
 		
@@ -423,7 +423,7 @@ namespace ClassifierSystems
 			selection = Selection.Roulette;
 			elimination = Elimination.Roulette;
 			tourProportion = 0.4;
-			actSelection = ActionSelection.Roullete;
+			actSelection = ActionSelection.Roulette;
 		}
 	}
 }

@@ -108,7 +108,7 @@ namespace LogicGames.Tests
             using (Form1 form = new Form1())
             {
                 form.Show();
-                Click(form, "extiToolStripMenuItem_Click");
+                Click(form, "systemParametersToolStripMenuItem_Click");
                 Assert.False(Get<SplitContainer>(form, "splitContainer1").Panel1Collapsed);
                 TrackBar learningRate = Get<TrackBar>(form, "tbarLearningRate");
                 learningRate.Value = 30;
@@ -181,7 +181,7 @@ namespace LogicGames.Tests
                 Click(form, system);
                 Click(form, game);
                 ClassifierSystem cfs = Train(form, "1000");
-                List<Point> points = Get<List<Point>>(Get<object>(form, "T"), "graphPoints");
+                List<Point> points = Get<List<Point>>(Get<object>(form, "training"), "graphPoints");
                 Assert.Equal(100, points.Count);
                 Assert.All(points, p => Assert.InRange(p.Y, 0, 100));
                 Assert.Equal(1000, Get<ToolStripProgressBar>(form, "pbTraining").Value);
@@ -200,7 +200,7 @@ namespace LogicGames.Tests
                 form.Show();
                 Click(form, system);
                 Train(form, "10000");
-                List<Point> points = Get<List<Point>>(Get<object>(form, "T"), "graphPoints");
+                List<Point> points = Get<List<Point>>(Get<object>(form, "training"), "graphPoints");
                 // Random moves on Boxes 1024 are good 60% of the time.
                 Assert.True(points.Skip(50).Average(p => p.Y) > 70);
             }

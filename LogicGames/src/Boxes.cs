@@ -188,11 +188,11 @@ namespace LogicGames
             return actions[Helpers.ToInt(action)];
         }
 
-        public override bool StepInto(BitArray Action)
+        public override bool StepInto(BitArray action)
         {
             bool won = false;
             // As in IsGood and DecodeAction, the action bits select an index into actions.
-            int num = actions[Helpers.ToInt(Action)];
+            int num = actions[Helpers.ToInt(action)];
 
             // A move larger than the pile leaves the state unchanged and reports no win.
             if (environmentState < num)

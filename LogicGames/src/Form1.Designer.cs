@@ -86,14 +86,14 @@ namespace LogicGames
             this.selectSystemToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.zcsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.xcsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.settingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.selectGameToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.BoxesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.boxesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
             this.gameOfNimMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
-            this.extiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.systemParametersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
@@ -843,8 +843,8 @@ namespace LogicGames
             // 
             this.menuToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.selectSystemToolStripMenuItem,
-            this.settingsToolStripMenuItem,
-            this.extiToolStripMenuItem,
+            this.selectGameToolStripMenuItem,
+            this.systemParametersToolStripMenuItem,
             this.toolStripSeparator1,
             this.exitToolStripMenuItem});
             this.menuToolStripMenuItem.Name = "menuToolStripMenuItem";
@@ -875,14 +875,14 @@ namespace LogicGames
             this.xcsMenuItem.Text = "XCS";
             this.xcsMenuItem.Click += new System.EventHandler(this.xcsMenuItem_Click);
             // 
-            // settingsToolStripMenuItem
+            // selectGameToolStripMenuItem
             // 
-            this.settingsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.selectGameToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.BoxesMenuItem,
             this.gameOfNimMenu});
-            this.settingsToolStripMenuItem.Name = "settingsToolStripMenuItem";
-            this.settingsToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
-            this.settingsToolStripMenuItem.Text = "Select Game";
+            this.selectGameToolStripMenuItem.Name = "selectGameToolStripMenuItem";
+            this.selectGameToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
+            this.selectGameToolStripMenuItem.Text = "Select Game";
             // 
             // BoxesMenuItem
             // 
@@ -932,12 +932,12 @@ namespace LogicGames
             this.toolStripMenuItem4.Text = "4/7";
             this.toolStripMenuItem4.Click += new System.EventHandler(this.toolStripMenuItem4_Click);
             // 
-            // extiToolStripMenuItem
+            // systemParametersToolStripMenuItem
             // 
-            this.extiToolStripMenuItem.Name = "extiToolStripMenuItem";
-            this.extiToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
-            this.extiToolStripMenuItem.Text = "System Parameters";
-            this.extiToolStripMenuItem.Click += new System.EventHandler(this.extiToolStripMenuItem_Click);
+            this.systemParametersToolStripMenuItem.Name = "systemParametersToolStripMenuItem";
+            this.systemParametersToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
+            this.systemParametersToolStripMenuItem.Text = "System Parameters";
+            this.systemParametersToolStripMenuItem.Click += new System.EventHandler(this.systemParametersToolStripMenuItem_Click);
             // 
             // toolStripSeparator1
             // 

@@ -25,7 +25,7 @@ namespace LogicGames
         };
         ClassifierSystem cfs; // Classifier vraca vektor koji reprezentuje izabranu akciju
         Game game; // Enviroment, tipa Boxes ili Nim
-        Training T;
+        Training training;
         Thread trainingThread;
         Dictionary<int, int> NimMoves;
         Dictionary<int, int> BoxesMoves;
@@ -34,8 +34,8 @@ namespace LogicGames
 
         int boxes, left = 0; // broj kutia i trenutan broj kutija
         int heaps = 0; // broj gomila
-        int lastTime = 0; // Vreme poslednjeg crtanja
-        int mainPanel = 0; // panel trenutno u redrawing-u
+        int simulationPaintCount = 0; // Paints of panelSimulation since its last redraw
+        int graphPaintCount = 0; // Paints of panelGraph since its last redraw
         int[] leftAtHeap; // Igra Nim 2/7 i 4/7
         bool stopable = false; // Da li se training thread mozda izvrsava
         private GroupBox groupBox3;
@@ -93,8 +93,8 @@ namespace LogicGames
         private ToolStripMenuItem selectSystemToolStripMenuItem;
         private ToolStripMenuItem zcsMenuItem;
         private ToolStripMenuItem xcsMenuItem;
-        private ToolStripMenuItem settingsToolStripMenuItem;
-        private ToolStripMenuItem extiToolStripMenuItem;
+        private ToolStripMenuItem selectGameToolStripMenuItem;
+        private ToolStripMenuItem systemParametersToolStripMenuItem;
         private ToolStripMenuItem BoxesMenuItem;
         private ToolStripSeparator toolStripSeparator1;
         private ToolStripMenuItem exitToolStripMenuItem;
@@ -170,8 +170,8 @@ namespace LogicGames
 
             // The Training object exists before any run so that the empty graph can be drawn on
             // load and on later paints.
-            T = new Training();
-            (T).DrawGraph(panelGraph, true);
+            training = new Training();
+            training.DrawGraph(panelGraph, true);
        }
         private void tbar_Scroll(object sender, EventArgs e)
         {
@@ -321,7 +321,7 @@ namespace LogicGames
         }
         /// <summary>
         /// Each click flips the sort direction stored on that column's header. The Condition column
-        /// uses SortComparer and all other columns use SortComparer2.
+        /// uses SortComparer and all other columns use NumericSortComparer.
         /// </summary>
         private void listView1_ColumnClick(object sender, ColumnClickEventArgs e)
         {
@@ -340,7 +340,7 @@ namespace LogicGames
             if (ch.Text == "Condition")
                 list.Sort(0, list.Count, new SortWrapper.SortComparer(ch.ascending));
             else
-                list.Sort(0, list.Count, new SortWrapper.SortComparer2(ch.ascending));
+                list.Sort(0, list.Count, new SortWrapper.NumericSortComparer(ch.ascending));
 
             // The items are rebuilt in sorted order inside BeginUpdate/EndUpdate, so the list
             // repaints only once.
@@ -458,7 +458,7 @@ namespace LogicGames
             ChosenGame = GameType.Boxes;
             boxes = 15;
         }
-        private void extiToolStripMenuItem_Click(object sender, EventArgs e)
+        private void systemParametersToolStripMenuItem_Click(object sender, EventArgs e)
         {
             splitContainer1.Panel1Collapsed = false;
             splitContainer1.Panel2Collapsed = true;
@@ -527,7 +527,7 @@ namespace LogicGames
         {
             try
             {
-                T.ExportGraph(panelGraph.Width, panelGraph.Height, panelGraph);
+                training.ExportGraph(panelGraph.Width, panelGraph.Height, panelGraph);
             }
             catch (Exception ex)
             {
@@ -745,7 +745,7 @@ namespace LogicGames
             // worker updates the graph.
             stopable = true;
             Invoke(new MethodInvoker(InitializeDetailsList));
-            (T).StartTraining(cfs, game, trNums, pbTraining, panelGraph);
+            training.StartTraining(cfs, game, trNums, pbTraining, panelGraph);
 
             Invoke(new MethodInvoker(delegate
             {
@@ -763,14 +763,14 @@ namespace LogicGames
         {
             if (stopable)
             {
-                if (mainPanel < 10)
+                if (graphPaintCount < 10)
                 {
-                    mainPanel++;
+                    graphPaintCount++;
                     return;
                 }
-                mainPanel = 0;
+                graphPaintCount = 0;
             }
-            (T).DrawGraph(panelGraph,false);
+            training.DrawGraph(panelGraph,false);
         }
 
         #endregion
@@ -783,10 +783,10 @@ namespace LogicGames
         /// </summary>
         private void panelSimulation_Paint(object sender, PaintEventArgs e)
         {
-            if (lastTime < 10) lastTime++;
+            if (simulationPaintCount < 10) simulationPaintCount++;
             else
             {
-                lastTime = 0;
+                simulationPaintCount = 0;
                 if (rbNimGame.Checked)
                     Graph.DrawHeapNim(leftAtHeap, panelSimulation);
                 else

@@ -12,7 +12,7 @@ namespace LogicGames
     /// </summary>
     class Graph
     {
-        private int lastTime = 0;
+        private int resetCounter = 0;
         private int ishodisteX;
         private int ishodisteY;
         private int topY;
@@ -22,8 +22,8 @@ namespace LogicGames
         /// </summary>
         public int ResetCounter
         {
-            get { return lastTime; }
-            set { lastTime = value; }
+            get { return resetCounter; }
+            set { resetCounter = value; }
         }
         public int OX
         {
@@ -52,13 +52,13 @@ namespace LogicGames
                 // The counter is incremented before and after the check, so each skipped call adds
                 // 2. A throttled redraw therefore happens on every 11th call, when the counter
                 // reaches 21, and then the counter restarts from 0.
-                lastTime++;
-                if (lastTime < 20)
+                resetCounter++;
+                if (resetCounter < 20)
                 {
-                    lastTime++;
+                    resetCounter++;
                     return;
                 }
-                lastTime = 0;
+                resetCounter = 0;
             }
             // CreateGraphics paints straight onto the panel, so the curve is not kept and
             // disappears at the panel's next repaint.
@@ -176,7 +176,7 @@ namespace LogicGames
             int number = (int)((double)(heapSize) / 15);
             int stackheight = 15;
             int leftovers = heapSize - stackheight * number;
-            Pen whitePen = new Pen(System.Drawing.Color.Black, 2);
+            Pen blackPen = new Pen(System.Drawing.Color.Black, 2);
             for (int j = 1; j <= number; j++)
             {
                 for (int i = 1; i <= stackheight; i++)
@@ -185,7 +185,7 @@ namespace LogicGames
                     // Boxes stack upward from the bottom edge at a 23 px pitch (20 px box plus a 3
                     // px gap).
                     int ry = panelSimulation.Height - i * (recHeight + 3);
-                    g.DrawRectangle(whitePen, rx, ry, recWidth, recHeight);
+                    g.DrawRectangle(blackPen, rx, ry, recWidth, recHeight);
                     g.FillRectangle(Brushes.SeaGreen, rx, ry, recWidth, recHeight);
                     g.DrawLine(Pens.Black, new Point(rx, ry), new Point(rx + recWidth, ry + recHeight));
                     g.DrawLine(Pens.Black, new Point(rx + recWidth, ry), new Point(rx, ry + recHeight));
@@ -195,13 +195,13 @@ namespace LogicGames
             {
                 int rx = (number + 1) * recBetweenDistanceWidth;
                 int ry = panelSimulation.Height - i * (recHeight + 3);
-                g.DrawRectangle(whitePen, rx, ry, recWidth, recHeight);
+                g.DrawRectangle(blackPen, rx, ry, recWidth, recHeight);
                 g.FillRectangle(Brushes.SeaGreen, rx, ry, recWidth, recHeight);
                 g.DrawLine(Pens.Black, new Point(rx + (recWidth), ry), new Point(rx, ry + recHeight));
                 g.DrawLine(Pens.Black, new Point(rx, ry), new Point(rx + (recWidth), ry + recHeight));
                 g.DrawLine(Pens.Black, new Point(rx + (recWidth), ry), new Point(rx, ry + recHeight));
             }
-            whitePen.Dispose();
+            blackPen.Dispose();
             g.Dispose();//obavezno
         }//DrawHeap
         /// <summary>
@@ -221,14 +221,14 @@ namespace LogicGames
             int recWidth = 85;
             int recHeight = 40;
             int recBetweenDistanceWidth = 100;
-            Pen whitePen = new Pen(System.Drawing.Color.Black, 2);
+            Pen blackPen = new Pen(System.Drawing.Color.Black, 2);
             for (int hid = 1; hid <= 2; hid++)
             {
                 for (int i = 1; i <= leftAtHeap[hid - 1]; i++)
                 {
                     int rx = (hid) * recBetweenDistanceWidth;
                     int ry = panelSimulation.Height - i * (recHeight + 3);
-                    g.DrawRectangle(whitePen, rx, ry, recWidth, recHeight);
+                    g.DrawRectangle(blackPen, rx, ry, recWidth, recHeight);
                     g.FillRectangle(Brushes.SeaGreen, rx, ry, recWidth, recHeight);
                     g.DrawLine(Pens.Black, new Point(rx, ry), new Point(rx + recWidth, ry + recHeight));
                     g.DrawLine(Pens.Black, new Point(rx + recWidth, ry), new Point(rx, ry + recHeight));
@@ -238,7 +238,7 @@ namespace LogicGames
             g.DrawString("1", sumas, Brushes.Black, new Point(1*recBetweenDistanceWidth + 30, 20));
             g.DrawString("2", sumas, Brushes.Black, new Point(2 * recBetweenDistanceWidth + 30, 20));
             sumas.Dispose();
-            whitePen.Dispose();
+            blackPen.Dispose();
             g.Dispose();//obavezno
         }//DrawHeapNim
     }

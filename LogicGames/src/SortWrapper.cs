@@ -52,11 +52,11 @@ namespace LogicGames
                 }
             }
         }
-        public class SortComparer2 : System.Collections.IComparer
+        public class NumericSortComparer : System.Collections.IComparer
         {
             //Member to hold direction state
             private bool ascending;
-            public SortComparer2(bool asc)
+            public NumericSortComparer(bool asc)
             {
                 ascending = !asc;
             }

@@ -127,9 +127,7 @@ namespace LogicGames
 
         public override bool IsWinning(BitArray state)
         {
-            bool res = isWinningState[Helpers.ToInt(state)];
-
-            return res;
+            return isWinningState[Helpers.ToInt(state)];
         }
 
         public override bool IsGood(BitArray action)

@@ -224,11 +224,11 @@ namespace LogicGames
             // The trackbar integers are scaled to rates. For example, CrossoverRate 50 gives 0.5,
             // GAFiringRate 125 × 0.001 gives 0.125, and Tax 10 × 0.1 gives 1.0. CoverFiringRate
             // and InitialStrength are passed unscaled.
-            zcs.CoverFiringRate = (double)tbarCoverFiringRate.Value;
+            zcs.CoverFiringRate = tbarCoverFiringRate.Value;
             zcs.CrossoverRate = 0.01 * tbarCrossoverRate.Value;
             zcs.DiscountFactor = 0.01 * tbarDiscountFactor.Value;
             zcs.GAFiringRate = 0.001 * tbarGAFiringRate.Value;
-            zcs.InitialStrength = (double)tbarInitialStrength.Value * 1.0;
+            zcs.InitialStrength = tbarInitialStrength.Value;
             zcs.LearningRate = 0.01 * tbarLearningRate.Value;
             zcs.MutationRate = 0.001 * tbarMutationRate.Value;
             zcs.StrengthReduce = 0.01 * tbarStrengthReduce.Value;
@@ -531,7 +531,7 @@ namespace LogicGames
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
         /// <summary>
@@ -547,9 +547,8 @@ namespace LogicGames
                 ((ZCSClassifierSystem)cfs).ExplorProbability = 0.0;
 
             BitArray msg, msg2, action, result;
-            BitArray zero = null; result = action = msg = msg2 = null;
-            int[] msgInt;
-            int env, val, val2, i, j; string[] items;
+            result = action = msg = msg2 = null;
+            int env, i, j; string[] items;
             ListViewItem it;
 
             listView2.BeginUpdate();
@@ -560,15 +559,10 @@ namespace LogicGames
                 {
                     listView2.Items.Clear();
                     NimMoves = new Dictionary<int, int>(64);
-                    msgInt = new int[2];
                     for (i = 0; i < 8; i++)
                     {
                         for (j = 0; j < 8; j++)
                         {
-                            zero = new BitArray(6);
-                            zero.SetAll(false);
-                            msgInt[0] = i;
-                            msgInt[1] = j;
                             // Nim 2/7 key: the first heap goes in bits 3..5 and the second in bits
                             // 0..2. This covers 64 states, from 0 to 63.
                             env = (i << 3) + j;
@@ -602,19 +596,12 @@ namespace LogicGames
                 {
                     listView2.Items.Clear();
                     NimMoves = new Dictionary<int, int>(4096);
-                    msgInt = new int[4];
                     for (i = 0; i < 8; i++)
                     {
                         for (j = 0; j < 8; j++)
                             for (int k = 0; k < 8; k++)
                                 for (int l = 0; l < 8; l++)
                                 {
-                                    zero = new BitArray(12);
-                                    zero.SetAll(false);
-                                    msgInt[0] = i;
-                                    msgInt[1] = j;
-                                    msgInt[2] = k;
-                                    msgInt[3] = l;
                                     // Nim 4/7 key packs four 3-bit heaps, most significant first.
                                     // For example, heaps 1,2,3,4 give 512 + 128 + 24 + 4 = 668,
                                     // and there are 4096 states in all.
@@ -935,7 +922,7 @@ namespace LogicGames
         {
             left = 60; // Pocinje sa 60 kutija
             lblBoxesLeft.Text = "Boxes Left: " + left;
-            Graph.DrawHeap(60, 1, panelSimulation);
+            Graph.DrawHeap(left, 1, panelSimulation);
             btnRmv3.Enabled = btnRmv5.Enabled = true;
             btnFromHeap1.Enabled = btnFromHeap2.Enabled = false;
 

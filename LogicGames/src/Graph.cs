@@ -64,7 +64,6 @@ namespace LogicGames
             // disappears at the panel's next repaint.
             Graphics g = DrawingPanel.CreateGraphics();
             Pen p = new Pen(Color.Yellow, 2.5f);
-			Pen b = new Pen(Color.White, 3.0f);
             try
             {
                 // Fixed margins: the origin sits 40 px from the left edge and 30 px above the
@@ -104,7 +103,6 @@ namespace LogicGames
             {
                 g.Dispose();
                 p.Dispose();
-                b.Dispose();
             }
         }
 		
@@ -168,12 +166,10 @@ namespace LogicGames
             g.SmoothingMode = SmoothingMode.HighQuality;
             g.CompositingMode = CompositingMode.SourceOver;
             g.CompositingQuality = CompositingQuality.HighQuality;
-            int x = panelSimulation.Width;
-            int h = panelSimulation.Height;
             int recWidth = 45;
             int recHeight = 20;
             int recBetweenDistanceWidth = 60;
-            int number = (int)((double)(heapSize) / 15);
+            int number = heapSize / 15;
             int stackheight = 15;
             int leftovers = heapSize - stackheight * number;
             Pen blackPen = new Pen(System.Drawing.Color.Black, 2);
@@ -216,8 +212,6 @@ namespace LogicGames
             g.SmoothingMode = SmoothingMode.HighQuality;
             g.CompositingMode = CompositingMode.SourceOver;
             g.CompositingQuality = CompositingQuality.HighQuality;
-            int x = panelSimulation.Width;
-            int h = panelSimulation.Height;
             int recWidth = 85;
             int recHeight = 40;
             int recBetweenDistanceWidth = 100;

@@ -39,12 +39,10 @@ namespace LogicGames
             // bit-reversed; for example, heap 0 holding 1 box adds 4. Reversing every heap alike
             // keeps a zero XOR at zero, so the lookup still holds. Two-heap states set only the
             // low 6 bits.
-            bool res = isWinningState[Helpers.ToInt(state)];
-            return res;
+            return isWinningState[Helpers.ToInt(state)];
         }
         void GenerateWinningStates()
         {
-            int count = 0;
             for (int i = 0; i <= 7; i++)
                 for (int j = 0; j <= 7; j++)
                     for (int k = 0; k <= 7; k++)
@@ -57,10 +55,7 @@ namespace LogicGames
                             if (nimsum == 0)
                                 isWinningState[state] = false;
                             else
-                            {
                                 isWinningState[state] = true;
-                                count++;
-                            }
                         }
         }
         /// <summary>

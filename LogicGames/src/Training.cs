@@ -84,7 +84,7 @@ namespace LogicGames
                     {
                         // Y is the truncated percentage of counted trials in the last window that
                         // got a good move.
-                        graphPoints.Add(new Point(i / scale, (int)((((double)(temporaryCounterOk * 100)) / temporaryCounter))));
+                        graphPoints.Add(new Point(i / scale, temporaryCounterOk * 100 / temporaryCounter));
                         //a u stvari pokusavam smjestiti x na grafu da ide redom 0,2,4 ... 20
                         DrawGraph(GraphPanel, true);
                     }
@@ -114,7 +114,7 @@ namespace LogicGames
                 {
 					if (!isXCS)
 						temporaryCounterOk ++;
-                    if (isXCS == true && ((XCSClassifierSystem)cfs).Work == CFSWork.Exploit)// dakle ekploit sa XCS
+                    if (isXCS && ((XCSClassifierSystem)cfs).Work == CFSWork.Exploit)// dakle ekploit sa XCS
                         temporaryCounterOk++;
                     cfs.ReceiveReward(1000);
                 }
